@@ -29,6 +29,9 @@ namespace MpEventReceiver {
             UserLog.GetInstance().InfLog("==============MpEventReceiver Init(+)==============");
             
             InitializeComponent();
+            // Under Mono, changing ShowInTaskbar once the window exists makes a new window and runs
+            // Load again, so it is set before the window exists.
+            ShowInTaskbar = Program.showWindowArg.Equals("show");
                        
             externalManager = new ExternalManager();
             externalManager.DataReceivedEvent += new ExternalManager.DataReceivedEventHandler(DataReceivedEvent);
@@ -297,7 +300,9 @@ namespace MpEventReceiver {
                 ShowInTaskbar = true;
 
             } else {
-                Visible = false;
+                // Under Mono, Visible = false inside Load leaves the window shown; hiding it once
+                // Load is over does unmap it, and messages still arrive.
+                BeginInvoke(new Action(() => Visible = false));
                 ShowInTaskbar = false;
             }
         }
