@@ -30,8 +30,8 @@ if [ -n "$port" ]; then
 fi
 : > player.log
 LD_LIBRARY_PATH=$app mono "$player" "$settings" > player.log &
-until grep -q "player ready" player.log; do sleep 0.2; done
+for i in $(seq 150); do grep -q "player ready" player.log && break; sleep 0.2; done
 tail -f player.log &
-echo "DISPLAY=$DISPLAY; serial line: $root/run/serial-device (COM$port); the receiver runs until its window closes"
+echo "DISPLAY=$DISPLAY; serial line: $root/run/serial-device (COM${port:-: none}); the receiver runs until its window closes or Ctrl-C"
 LD_PRELOAD=$root/stubs/bin/libptyshim.so mono "$app/MpEventReceiver.exe" "$mode" &
 wait $!

@@ -39,7 +39,9 @@ namespace MpEventReceiver.Tests {
                 player.Dispose();
             }
             Pump(() => false, 200);
-            serialLine.Kill();
+            if (false == serialLine.HasExited) {
+                serialLine.Kill();
+            }
         }
 
         private static string Settings(int _serialPort, int _udpPort) {
@@ -172,6 +174,16 @@ namespace MpEventReceiver.Tests {
             string log = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MpEventReceiver.log"));
             Assert.Contains("[ERR] COM9: ", log);
             Assert.Contains("[ERR] System.Xml.XmlException", log);
+        }
+
+        [Fact]
+        public void AHungUpSerialLineIsReported() {
+            StartPlayer(Settings(7, UdpPort));
+            StartReceiver("show");
+            Assert.True(Pump(() => Shown("label_UdpPortNo") == UdpPort.ToString()));
+
+            serialLine.Kill();
+            Assert.True(Pump(() => Shown("textBox_ErrorMsg") == "COM7: The serial line was closed."));
         }
 
         [Fact]

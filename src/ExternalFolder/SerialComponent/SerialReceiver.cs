@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
@@ -93,9 +94,11 @@ namespace MpEventReceiver.ExternalFolder.SerialComponent {
             while (false == stopping) {
                 try {
                     int count = serialPort.Read(buffer, 0, buffer.Length);
-                    if (0 < count) {
-                        dataReceived("EXT_EVT_SERIAL," + ToText(buffer, count, protocol));
+                    if (0 == count) {
+                        // A timeout throws, so 0 means the line has hung up.
+                        throw new EndOfStreamException("The serial line was closed.");
                     }
+                    dataReceived("EXT_EVT_SERIAL," + ToText(buffer, count, protocol));
                 } catch (TimeoutException) {
                 } catch (Exception ex) {
                     if (false == stopping) {
