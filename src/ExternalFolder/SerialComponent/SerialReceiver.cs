@@ -110,12 +110,16 @@ namespace MpEventReceiver.ExternalFolder.SerialComponent {
         }
 
         private static StopBits ToStopBits(double _stopBits) {
-            switch (_stopBits.ToString(System.Globalization.CultureInfo.InvariantCulture)) {
-                case "1": return StopBits.One;
-                case "1.5": return StopBits.OnePointFive;
-                case "2": return StopBits.Two;
-                default: throw new ArgumentException("Unknown stop bits: " + _stopBits);
+            if (1 == _stopBits) {
+                return StopBits.One;
             }
+            if (1.5 == _stopBits) {
+                return StopBits.OnePointFive;
+            }
+            if (2 == _stopBits) {
+                return StopBits.Two;
+            }
+            throw new ArgumentException("Unknown stop bits: " + _stopBits);
         }
 
         private static Handshake ToHandshake(string _flowControl) {
