@@ -188,7 +188,8 @@ namespace MpEventReceiver {
         }
 
         private void ErrorMessageEvent(string errorMsg) {
-            textBox_ErrorMsg.Text = errorMsg;
+            // Listener threads report errors too, so the text box is set on the UI thread.
+            BeginInvoke(new Action(() => textBox_ErrorMsg.Text = errorMsg));
             UserLog.GetInstance().ErrorLog(errorMsg);
         }
 
