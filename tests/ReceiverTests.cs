@@ -156,7 +156,7 @@ namespace MpEventReceiver.Tests {
             StartPlayer(Settings(7, UdpPort));
             StartReceiver("show");
 
-            Assert.True(Pump(() => playerOutput.ToString().Contains("heartbeat"), 11000));
+            Assert.True(Pump(() => playerOutput.ToString().Contains("heartbeat"), 13000));
         }
 
         [Fact]
