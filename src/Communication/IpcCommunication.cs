@@ -8,12 +8,12 @@ namespace MpEventReceiver.Communication {
     /// when no such window is found. The messages are listed in the README.
     /// </summary>
     public class IpcCommunication {
-        public const string PlayerWindowTitle = "MpPlayer";
-        public const int WM_COPYDATA = 0x004A;
+        private const string PlayerWindowTitle = "MpPlayer";
+        private const int WM_COPYDATA = 0x004A;
         /// <summary>Posted to the player: the receiver is ready for its settings.</summary>
-        public const int WM_RECEIVER_READY = 0x0400 + 1;
+        private const int WM_RECEIVER_READY = 0x0400 + 1;
         /// <summary>Posted to the player every 10 s.</summary>
-        public const int WM_HEARTBEAT = 0x0400 + 3;
+        private const int WM_HEARTBEAT = 0x0400 + 3;
 
         [StructLayout(LayoutKind.Sequential)]
         private struct COPYDATASTRUCT {
