@@ -130,12 +130,13 @@ namespace MpEventReceiver {
 
 
         /// <summary>
-        /// Elapsed runs on a thread-pool thread. Stopping after one send makes the timer fire once
-        /// per burst, since it would otherwise repeat every 50 ms.
+        /// Elapsed runs on a thread-pool thread. Stopping makes the timer fire once per burst, since
+        /// it would otherwise repeat every 50 ms; it stops before the send, so a piece that restarts
+        /// the timer during the send keeps that restart and is sent 50 ms later.
         /// </summary>
         private void SendTimerTick(object sender, EventArgs e) {
-            SendMessage();
             sendDataTimer.Stop();
+            SendMessage();
         }
 
         /// <summary>
