@@ -144,18 +144,14 @@ namespace MpEventReceiver {
         /// text is cleared only after it has been passed to the player.
         /// </summary>
         private void SendMessage() {
-            Action act = null;
-
             if(false ==string.IsNullOrEmpty(sendData)) { 
-                if (null == act) {
-                    act = () => {
-                        textBox_DataReceived.AppendText(sendExternalName + ": " + sendData + "\n");
-                        UserLog.GetInstance().DebugLog(sendExternalName + ": " + sendData);
+                Action act = () => {
+                    textBox_DataReceived.AppendText(sendExternalName + ": " + sendData + "\n");
+                    UserLog.GetInstance().DebugLog(sendExternalName + ": " + sendData);
 
-                        ipcCommunication.SendMsg(sendExternalName, sendData);
-                        sendData = string.Empty;
-                    };
-                }
+                    ipcCommunication.SendMsg(sendExternalName, sendData);
+                    sendData = string.Empty;
+                };
                 this.BeginInvoke(act);
             }
         }
