@@ -177,7 +177,6 @@ namespace MpEventReceiver {
             } else if(sendExternalName == "EXT_EVT_NETWORK") {
                 // A network event replaces any pending text and is sent at once, without the
                 // timer.
-                sendData = string.Empty;
                 sendData = dataArry[1];
 
                 SendMessage();
