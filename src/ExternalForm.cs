@@ -281,7 +281,7 @@ namespace MpEventReceiver {
                 item.Checked = false;
                 item.Enabled = false;
 
-                if (item.Text == s.SerialFlowControl.ToString()) {
+                if (item.Text == s.SerialFlowControl) {
                     item.Checked = true;
                     item.Enabled = true;
                 }
