@@ -47,7 +47,7 @@ namespace MpEventReceiver {
             heartBeatTimer = new System.Timers.Timer();
             // Every 10 s; the tick runs on a thread-pool thread.
             heartBeatTimer.Interval = 10000;
-            heartBeatTimer.Elapsed += new System.Timers.ElapsedEventHandler(heartBeatTimerTick);
+            heartBeatTimer.Elapsed += new ElapsedEventHandler(heartBeatTimerTick);
             heartBeatTimer.Start();
             
             UserLog.GetInstance().InfLog("==============MpEventReceiver Init(-)==============");
